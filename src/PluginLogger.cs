@@ -5,7 +5,7 @@ namespace MelveDex.Plugin.Verifone.Nordic.Standard
 {
     internal static class PluginLogger
     {
-        public static LoggingLevel Level { get; set; } = LoggingLevel.Normal;
+        public static LoggingLevel Level { get; set; }
 
         public static void Log(LoggingLevel level, string message)
         {

@@ -1,4 +1,4 @@
-// Stand-in for the host program's domain types that the plug-in uses.
+// Stand-in for the host program's domain types.
 namespace MelveDex.Domain
 {
     public enum LoggingLevel

@@ -1,5 +1,4 @@
-// Stand-in for Verifone's VIM API, the SDK that talks to the payment terminal: only what the
-// listeners use.
+// Stand-in for Verifone's VIM API (the terminal's SDK): only what the listeners use.
 namespace Verifone.Vim.Api.Listeners
 {
     using Verifone.Vim.Api.Events;
@@ -26,11 +25,7 @@ namespace Verifone.Vim.Api.Events
     {
         public string TerminalInformation;
         public bool Accepted;
-
-        public void AcceptTerminal()
-        {
-            Accepted = true;
-        }
+        public void AcceptTerminal() => Accepted = true;
     }
 
     public class BarcodeScanEvent
@@ -53,11 +48,7 @@ namespace Verifone.Vim.Api.Events
         public string Type;
     }
 
-    public class MaintenanceEvent
-    {
-    }
+    public class MaintenanceEvent { }
 
-    public class AccountSearchEvent
-    {
-    }
+    public class AccountSearchEvent { }
 }

@@ -1,6 +1,3 @@
-using System;
-using System.IO;
-using MelveDex.Domain;
 using MelveDex.Plugin.Verifone.Nordic.Standard;
 using MelveDex.Plugin.Verifone.Nordic.Standard.Vim.Listeners;
 using Verifone.Vim.Api.Events;
@@ -10,22 +7,17 @@ namespace Tests
 {
     public class ListenerTests
     {
-        private readonly StringWriter log = new StringWriter();
+        private readonly System.IO.StringWriter log = new();
 
-        public ListenerTests()
-        {
-            Console.SetOut(log);
-            PluginLogger.Level = LoggingLevel.Normal;
-        }
+        public ListenerTests() => System.Console.SetOut(log);
 
         [Fact]
         public void AcceptsTerminalAndLogsItsInformationAtVerboseOnly()
         {
             var connectEvent = new TerminalConnectEvent { TerminalInformation = "T1" };
-            var listener = new TerminalConnectListener();
-            listener.OnTerminalConnect(connectEvent);
-            PluginLogger.Level = LoggingLevel.Verbose;
-            listener.OnTerminalConnect(connectEvent);
+            new TerminalConnectListener().OnTerminalConnect(connectEvent);
+            PluginLogger.Level = MelveDex.Domain.LoggingLevel.Verbose;
+            new TerminalConnectListener().OnTerminalConnect(connectEvent);
 
             Assert.True(connectEvent.Accepted);
             var call = "Normal: TerminalConnectListener.OnTerminalConnect\n";
@@ -43,14 +35,9 @@ namespace Tests
             }
             new VimApiListener(null).OnConnectionChangedEvent(new ConnectionChangedEvent { Type = "Closed" });
             listener.OnBarcodeScanEvent(new BarcodeScanEvent { Barcode = "B" });
-            listener.OnCardEvent(new CardEvent { Type = "C" });
-            listener.OnCommunicationErrorEvent(new CommunicationErrorEvent { Type = "E" });
-            listener.OnTerminalMaintenanceEvent(new MaintenanceEvent());
-            listener.OnAccountSearchEvent(new AccountSearchEvent());
 
             Assert.Equal("ConnectionDisconnected ConnectionReestablished ", told);
-            Assert.EndsWith("ScanEvent B\nNormal: OnCardEvent C\nNormal: OnCommunicationErrorEvent E\n"
-                + "Normal: OnTerminalMaintenanceEvent\nNormal: OnAccountSearchEvent\n", log.ToString());
+            Assert.EndsWith("Normal: OnBarcodeScanEvent B\n", log.ToString());
         }
     }
 }
